@@ -1,0 +1,95 @@
+using UnityEngine;
+
+public class scoreScript : MonoBehaviour
+{
+	public const float ScreenWidth = 800f;
+
+	public const float ScreenHeight = 1280f;
+
+	public static int addScore;
+
+	public AudioClip hitSound;
+
+	public static int numberOfHits;
+
+	public static int numberOfGoals;
+
+	public static int numberOfMissed;
+
+	public static int recentMissed;
+
+	public static int ArcadeSucessHits;
+
+	private bool tarhit;
+
+	public Texture targethit;
+
+	private float mango;
+
+	private float variable;
+
+	private float h_variable;
+
+	private float myTimer = 3f;
+
+	private void Start()
+	{
+		tarhit = false;
+		mango = 0f;
+		variable = 0f;
+		h_variable = 0f;
+		addScore = 0;
+		numberOfGoals = 0;
+		numberOfMissed = 0;
+		numberOfHits = 0;
+		recentMissed = 0;
+		ArcadeSucessHits = 0;
+	}
+
+	private void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.name.Equals("Rugby ball-final(Clone)"))
+		{
+			mango = 0f;
+			variable = 0f;
+			h_variable = 0f;
+			tarhit = true;
+		}
+		if (PlayerPrefs.GetInt("sound") == 0)
+		{
+			audio.PlayOneShot(hitSound);
+		}
+		addScore += 10;
+		numberOfGoals++;
+		if (cameramotiontestonly.gameMode == "arcade" && ArcadeSucessHits < 5)
+		{
+			ArcadeSucessHits++;
+		}
+	}
+
+	private void OnGUI()
+	{
+		Vector3 vector = new Vector3((float)Screen.width / 800f, (float)Screen.height / 1280f, 1f);
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, vector);
+		if (tarhit && !bonusScript.tarhit)
+		{
+			mango += Time.deltaTime / 2f;
+			variable = Mathf.Lerp(0f, targethit.width, mango);
+			h_variable = Mathf.Lerp(0f, targethit.height, mango);
+			GUI.DrawTexture(new Rect(400f - variable / 2f, 640f - h_variable / 2f, variable, h_variable), targethit);
+			if (myTimer > 0f)
+			{
+				myTimer -= Time.deltaTime;
+			}
+			if (myTimer <= 0f)
+			{
+				myTimer = 3f;
+				tarhit = false;
+			}
+		}
+	}
+
+	private void Update()
+	{
+	}
+}

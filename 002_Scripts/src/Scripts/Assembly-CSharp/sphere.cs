@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class sphere : MonoBehaviour
+{
+	private float x = 0.11f;
+
+	private float y = -1.3f;
+
+	private float z = -2.29f;
+
+	private void Update()
+	{
+		movement();
+	}
+
+	public void movement()
+	{
+		while (z <= 50f)
+		{
+			if ((double)y < 20.0)
+			{
+				y += 2f;
+				rigidbody.AddForce(x, y, z);
+			}
+			else
+			{
+				y -= 2f;
+				rigidbody.AddForce(x, y, z);
+			}
+			z += 1f;
+		}
+	}
+}
