@@ -124,7 +124,7 @@ public class cameramotiontestonly : MonoBehaviour
     public int sdkLevel;
     public float timeArcade = 6f;
     // Use this for initialization
-    void start()
+    void Start()
     {
         AdsManager.ShowBanner();
         sdkLevel = GetSDKLevel();
