@@ -1,6 +1,8 @@
 // Stand-in for Unity's engine (UnityEngine): its values and maths, computed for real, with only the members that
-// the scripts and the host call. Angles are in degrees and rotations follow Unity's (z, then x, then y).
+// the scripts and the host call. Angles are in degrees and rotations follow Unity's (z, then x, then y); the
+// rotation and matrix maths is .NET's own (System.Numerics).
 using System;
+using N = System.Numerics;
 
 namespace UnityEngine
 {
@@ -63,9 +65,11 @@ namespace UnityEngine
 			return new Vector3(a.x * d, a.y * d, a.z * d);
 		}
 
-		internal static Vector3 Cross(Vector3 a, Vector3 b)
+		internal N.Vector3 n => new N.Vector3(x, y, z);
+
+		internal static Vector3 From(N.Vector3 v)
 		{
-			return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+			return new Vector3(v.X, v.Y, v.Z);
 		}
 
 		public override string ToString()
@@ -76,23 +80,17 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x;
+		internal N.Quaternion q;
 
-		public float y;
+		public float x => q.X;
 
-		public float z;
+		public float y => q.Y;
 
-		public float w;
+		public float z => q.Z;
 
-		public Quaternion(float x, float y, float z, float w)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-			this.w = w;
-		}
+		public float w => q.W;
 
-		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+		public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
 
 		public static Quaternion Euler(Vector3 euler)
 		{
@@ -101,37 +99,17 @@ namespace UnityEngine
 
 		public static Quaternion Euler(float x, float y, float z)
 		{
-			return Axis(0f, 1f, 0f, y) * Axis(1f, 0f, 0f, x) * Axis(0f, 0f, 1f, z);
+			return new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(y * MathF.PI / 180f, x * MathF.PI / 180f, z * MathF.PI / 180f) };
 		}
 
-		private static Quaternion Axis(float ax, float ay, float az, float degrees)
+		public static Quaternion Inverse(Quaternion rotation)
 		{
-			float s = MathF.Sin(degrees * MathF.PI / 360f);
-			return new Quaternion(ax * s, ay * s, az * s, MathF.Cos(degrees * MathF.PI / 360f));
-		}
-
-		public static Quaternion Inverse(Quaternion q)
-		{
-			return new Quaternion(-q.x, -q.y, -q.z, q.w);
+			return new Quaternion { q = N.Quaternion.Inverse(rotation.q) };
 		}
 
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
 		{
-			t = Mathf.Lerp(0f, 1f, t);
-			float dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
-			float sign = dot < 0f ? -1f : 1f;
-			dot *= sign;
-			float wa = 1f - t;
-			float wb = t * sign;
-			if (dot < 0.9995f)
-			{
-				float angle = MathF.Acos(dot);
-				wa = MathF.Sin((1f - t) * angle) / MathF.Sin(angle);
-				wb = MathF.Sin(t * angle) / MathF.Sin(angle) * sign;
-			}
-			Quaternion q = new Quaternion(wa * a.x + wb * b.x, wa * a.y + wb * b.y, wa * a.z + wb * b.z, wa * a.w + wb * b.w);
-			float n = MathF.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
+			return new Quaternion { q = N.Quaternion.Slerp(a.q, b.q, Math.Clamp(t, 0f, 1f)) };
 		}
 
 		// The rotation whose forward (z) looks along the given direction, with the world's up kept up.
@@ -141,71 +119,32 @@ namespace UnityEngine
 			{
 				return identity;
 			}
-			Vector3 f = forward * (1f / forward.magnitude);
-			Vector3 r = Vector3.Cross(new Vector3(0f, 1f, 0f), f);
-			r = r * (1f / r.magnitude);
-			Vector3 u = Vector3.Cross(f, r);
-			float trace = r.x + u.y + f.z;
-			if (trace > 0f)
-			{
-				float s = MathF.Sqrt(trace + 1f) * 2f;
-				return new Quaternion((u.z - f.y) / s, (f.x - r.z) / s, (r.y - u.x) / s, s / 4f);
-			}
-			if (r.x > u.y && r.x > f.z)
-			{
-				float s = MathF.Sqrt(1f + r.x - u.y - f.z) * 2f;
-				return new Quaternion(s / 4f, (u.x + r.y) / s, (f.x + r.z) / s, (u.z - f.y) / s);
-			}
-			if (u.y > f.z)
-			{
-				float s = MathF.Sqrt(1f + u.y - r.x - f.z) * 2f;
-				return new Quaternion((u.x + r.y) / s, s / 4f, (f.y + u.z) / s, (f.x - r.z) / s);
-			}
-			float s2 = MathF.Sqrt(1f + f.z - r.x - u.y) * 2f;
-			return new Quaternion((f.x + r.z) / s2, (f.y + u.z) / s2, s2 / 4f, (r.y - u.x) / s2);
+			N.Vector3 f = N.Vector3.Normalize(forward.n);
+			N.Vector3 r = N.Vector3.Normalize(N.Vector3.Cross(N.Vector3.UnitY, f));
+			N.Vector3 u = N.Vector3.Cross(f, r);
+			return new Quaternion { q = N.Quaternion.CreateFromRotationMatrix(new N.Matrix4x4(r.X, r.Y, r.Z, 0f, u.X, u.Y, u.Z, 0f, f.X, f.Y, f.Z, 0f, 0f, 0f, 0f, 1f)) };
 		}
 
-		public static Quaternion operator *(Quaternion a, Quaternion b)
+		public static Vector3 operator *(Quaternion rotation, Vector3 v)
 		{
-			return new Quaternion(a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y, a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x, a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w, a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
-		}
-
-		public static Vector3 operator *(Quaternion q, Vector3 v)
-		{
-			Vector3 axis = new Vector3(q.x, q.y, q.z);
-			Vector3 t = Vector3.Cross(axis, v) * 2f;
-			return v + t * q.w + Vector3.Cross(axis, t);
-		}
-
-		public override string ToString()
-		{
-			return FormattableString.Invariant($"({x:0.###}, {y:0.###}, {z:0.###}, {w:0.###})");
+			return Vector3.From(N.Vector3.Transform(v.n, rotation.q));
 		}
 	}
 
 	public struct Matrix4x4
 	{
-		private Vector3 row0;
+		private N.Matrix4x4 m;
 
-		private Vector3 row1;
-
-		private Vector3 row2;
-
-		private Vector3 translation;
-
-		public static Matrix4x4 identity => TRS(Vector3.zero, Quaternion.identity, new Vector3(1f, 1f, 1f));
+		public static Matrix4x4 identity => new Matrix4x4 { m = N.Matrix4x4.Identity };
 
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
 		{
-			Vector3 c0 = q * new Vector3(s.x, 0f, 0f);
-			Vector3 c1 = q * new Vector3(0f, s.y, 0f);
-			Vector3 c2 = q * new Vector3(0f, 0f, s.z);
-			return new Matrix4x4 { row0 = new Vector3(c0.x, c1.x, c2.x), row1 = new Vector3(c0.y, c1.y, c2.y), row2 = new Vector3(c0.z, c1.z, c2.z), translation = pos };
+			return new Matrix4x4 { m = N.Matrix4x4.CreateScale(s.n) * N.Matrix4x4.CreateFromQuaternion(q.q) * N.Matrix4x4.CreateTranslation(pos.n) };
 		}
 
 		public Vector3 MultiplyPoint3x4(Vector3 p)
 		{
-			return new Vector3(row0.x * p.x + row0.y * p.y + row0.z * p.z, row1.x * p.x + row1.y * p.y + row1.z * p.z, row2.x * p.x + row2.y * p.y + row2.z * p.z) + translation;
+			return Vector3.From(N.Vector3.Transform(p.n, m));
 		}
 	}
 

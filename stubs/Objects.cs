@@ -214,7 +214,7 @@ namespace UnityEngine
 
 	public class Camera : Component
 	{
-		public float fieldOfView = 60f;
+		private const float fieldOfView = 60f;
 
 		public static Camera main => Engine.objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 
