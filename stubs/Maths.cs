@@ -82,13 +82,7 @@ namespace UnityEngine
 	{
 		internal N.Quaternion q;
 
-		public float x => q.X;
-
-		public float y => q.Y;
-
 		public float z => q.Z;
-
-		public float w => q.W;
 
 		public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
 
