@@ -45,7 +45,9 @@ public class BallWorkTests : Fresh
 	[Fact]
 	public void The_camera_glides_in_the_stand_steps_the_bar_grows_the_ball_tilts_the_cube_and_sphere_move()
 	{
-		Play("ball_work", "wait 3", "key RightArrow 1", "key LeftArrow 0.5");
+		Play("ball_work", "wait 0.02");
+		Assert.Equal(-2.29f, Find("sphere").rigidbody.force.z, 2);
+		Then("wait 3", "key RightArrow 1", "key LeftArrow 0.5");
 		Assert.InRange(Camera.main.transform.position.z, -35f, -34f);
 		Assert.Equal(-30f, Find("stand").transform.position.z);
 		Assert.Equal(85f, Find("beam").transform.localScale.y);

@@ -15,7 +15,7 @@ public class sphere : MonoBehaviour
 
 	public void movement()
 	{
-		while (z <= 50f)
+		if (z <= 50f)
 		{
 			if ((double)y < 20.0)
 			{
