@@ -30,11 +30,11 @@ public class bonusScript : MonoBehaviour
 
 	private void OnGUI()
 	{
-		Vector3 vector = new Vector3((float)Screen.width / 800f, (float)Screen.height / 1280f, 1f);
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, vector);
+		Vector3 scale = new Vector3(Screen.width / 800f, Screen.height / 1280f, 1f);
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		if (tarhit)
 		{
-			GUI.DrawTexture(new Rect(400f - (float)bonusHit.width / 2f, 640f - (float)bonusHit.height / 2f, bonusHit.width, bonusHit.height), bonusHit);
+			GUI.DrawTexture(new Rect(400f - bonusHit.width / 2f, 640f - bonusHit.height / 2f, bonusHit.width, bonusHit.height), bonusHit);
 			myTimer -= Time.deltaTime;
 			if (myTimer <= 0f)
 			{

@@ -113,8 +113,8 @@ public class gmeMenu : MonoBehaviour
 
 	private void OnGUI()
 	{
-		Vector3 vector = new Vector3((float)Screen.width / 800f, (float)Screen.height / 1280f, 1f);
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, vector);
+		Vector3 scale = new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1f);
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUIStyle gUIStyle = new GUIStyle(GUI.skin.label);
 		gUIStyle.normal.textColor = Color.white;
 		gUIStyle.fontSize = 35;
@@ -125,7 +125,7 @@ public class gmeMenu : MonoBehaviour
 				AdsManager.ShowAdmobInterstitial();
 				startad = true;
 			}
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), background);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), background);
 			if (GUI.Button(new Rect(145f, 560f, 474f, 156f), string.Empty, ball_and_all_button))
 			{
 				if (PlayerPrefs.GetInt("sound") == 0)
@@ -160,12 +160,12 @@ public class gmeMenu : MonoBehaviour
 		}
 		if (ScreenNo == 3)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), background2);
-			GUI.Box(new Rect(0f, 0f, 800f, 1280f), string.Empty);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), background2);
+			GUI.Box(new Rect(0f, 0f, ScreenWidth, ScreenHeight), string.Empty);
 			switch (gameType)
 			{
 			case 1:
-				GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), ball_and_all_help);
+				GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), ball_and_all_help);
 				if (GUI.Button(new Rect(240f, 1050f, 317f, 120f), string.Empty, gamestart_button))
 				{
 					loadingGame = true;
@@ -173,7 +173,7 @@ public class gmeMenu : MonoBehaviour
 				}
 				break;
 			case 2:
-				GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), beat_the_clock_help);
+				GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), beat_the_clock_help);
 				if (GUI.Button(new Rect(240f, 1050f, 317f, 120f), string.Empty, gamestart_button))
 				{
 					loadingGame = true;
@@ -181,7 +181,7 @@ public class gmeMenu : MonoBehaviour
 				}
 				break;
 			case 3:
-				GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), arcade_help);
+				GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), arcade_help);
 				if (GUI.Button(new Rect(240f, 1050f, 317f, 120f), string.Empty, gamestart_button))
 				{
 					loadingGame = true;
@@ -194,7 +194,7 @@ public class gmeMenu : MonoBehaviour
 		if (ScreenNo == 1)
 		{
 			AdsManager.HideBanner();
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), background);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), background);
 			if (GUI.Button(new Rect(202f, 800f, 390f, 140f), string.Empty, playButton))
 			{
 				ScreenNo = 2;
@@ -246,8 +246,8 @@ public class gmeMenu : MonoBehaviour
 		}
 		if (ScreenNo == 0)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), background2);
-			GUI.Box(new Rect(0f, 0f, 800f, 1280f), string.Empty);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), background2);
+			GUI.Box(new Rect(0f, 0f, ScreenWidth, ScreenHeight), string.Empty);
 			GUI.DrawTexture(new Rect(33f, 317f, 734f, 645f), Quit_texture2);
 			if (GUI.Button(new Rect(200f, 584f, 162f, 112f), string.Empty, Quit_yes))
 			{
@@ -260,7 +260,7 @@ public class gmeMenu : MonoBehaviour
 		}
 		if (loadingGame)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), background2);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), background2);
 			GUI.DrawTexture(new Rect(290f, 670f, 264f, 47f), loading);
 		}
 		if (helpScreen <= 0)
@@ -270,21 +270,21 @@ public class gmeMenu : MonoBehaviour
 		switch (helpScreen)
 		{
 		case 1:
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), ball_and_all_help);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), ball_and_all_help);
 			if (GUI.Button(new Rect(264f, 1050f, 272f, 103f), string.Empty, nextButton))
 			{
 				helpScreen++;
 			}
 			break;
 		case 2:
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), beat_the_clock_help);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), beat_the_clock_help);
 			if (GUI.Button(new Rect(264f, 1050f, 272f, 103f), string.Empty, nextButton))
 			{
 				helpScreen++;
 			}
 			break;
 		case 3:
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 1280f), arcade_help);
+			GUI.DrawTexture(new Rect(0f, 0f, ScreenWidth, ScreenHeight), arcade_help);
 			if (GUI.Button(new Rect(320f, 1050f, 160f, 88f), string.Empty, okButton))
 			{
 				helpScreen = 0;

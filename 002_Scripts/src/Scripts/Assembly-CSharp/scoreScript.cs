@@ -69,8 +69,8 @@ public class scoreScript : MonoBehaviour
 
 	private void OnGUI()
 	{
-		Vector3 vector = new Vector3((float)Screen.width / 800f, (float)Screen.height / 1280f, 1f);
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, vector);
+		Vector3 scale = new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1f);
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		if (tarhit && !bonusScript.tarhit)
 		{
 			mango += Time.deltaTime / 2f;
