@@ -115,9 +115,9 @@ public class gmeMenu : MonoBehaviour
 	{
 		Vector3 scale = new Vector3(Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1f);
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
-		GUIStyle gUIStyle = new GUIStyle(GUI.skin.label);
-		gUIStyle.normal.textColor = Color.white;
-		gUIStyle.fontSize = 35;
+		GUIStyle myStyle = new GUIStyle(GUI.skin.label);
+		myStyle.normal.textColor = Color.white;
+		myStyle.fontSize = 35;
 		if (ScreenNo == 2)
 		{
 			if (!startad)
@@ -316,8 +316,8 @@ public class gmeMenu : MonoBehaviour
 
 	public static int GetSDKLevel()
 	{
-		IntPtr intPtr = AndroidJNI.FindClass("android.os.Build$VERSION");
-		IntPtr staticFieldID = AndroidJNI.GetStaticFieldID(intPtr, "SDK_INT", "I");
-		return AndroidJNI.GetStaticIntField(intPtr, staticFieldID);
+		IntPtr version = AndroidJNI.FindClass("android.os.Build$VERSION");
+		IntPtr staticFieldID = AndroidJNI.GetStaticFieldID(version, "SDK_INT", "I");
+		return AndroidJNI.GetStaticIntField(version, staticFieldID);
 	}
 }

@@ -14,11 +14,11 @@ public class missWallsFinder : MonoBehaviour
 
 	public AudioClip missedClip;
 
-	private float mango;
+	private float popupGrowth;
 
-	private float variable;
+	private float popupWidth;
 
-	private float h_variable;
+	private float popupHeight;
 
 	private bool tarhit;
 
@@ -29,18 +29,18 @@ public class missWallsFinder : MonoBehaviour
 		tarhit = false;
 		missedpopUpShowOrNot = false;
 		NumberOfMissed = 0;
-		mango = 0f;
-		variable = 0f;
-		h_variable = 0f;
+		popupGrowth = 0f;
+		popupWidth = 0f;
+		popupHeight = 0f;
 	}
 
 	private void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.name.Equals("Rugby ball-final(Clone)"))
 		{
-			mango = 0f;
-			variable = 0f;
-			h_variable = 0f;
+			popupGrowth = 0f;
+			popupWidth = 0f;
+			popupHeight = 0f;
 			NumberOfMissed++;
 			tarhit = true;
 			missedpopUpShowOrNot = true;
@@ -57,10 +57,10 @@ public class missWallsFinder : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		if (tarhit)
 		{
-			mango += Time.deltaTime / 2f;
-			variable = Mathf.Lerp(0f, missedTexture.width, mango);
-			h_variable = Mathf.Lerp(0f, missedTexture.height, mango);
-			GUI.DrawTexture(new Rect(400f - variable / 2f, 640f - h_variable / 2f, variable, h_variable), missedTexture);
+			popupGrowth += Time.deltaTime / 2f;
+			popupWidth = Mathf.Lerp(0f, missedTexture.width, popupGrowth);
+			popupHeight = Mathf.Lerp(0f, missedTexture.height, popupGrowth);
+			GUI.DrawTexture(new Rect(400f - popupWidth / 2f, 640f - popupHeight / 2f, popupWidth, popupHeight), missedTexture);
 			if (myTimer > 0f)
 			{
 				myTimer -= Time.deltaTime;

@@ -24,20 +24,20 @@ public class scoreScript : MonoBehaviour
 
 	public Texture targethit;
 
-	private float mango;
+	private float popupGrowth;
 
-	private float variable;
+	private float popupWidth;
 
-	private float h_variable;
+	private float popupHeight;
 
 	private float myTimer = 3f;
 
 	private void Start()
 	{
 		tarhit = false;
-		mango = 0f;
-		variable = 0f;
-		h_variable = 0f;
+		popupGrowth = 0f;
+		popupWidth = 0f;
+		popupHeight = 0f;
 		addScore = 0;
 		numberOfGoals = 0;
 		numberOfMissed = 0;
@@ -50,9 +50,9 @@ public class scoreScript : MonoBehaviour
 	{
 		if (other.gameObject.name.Equals("Rugby ball-final(Clone)"))
 		{
-			mango = 0f;
-			variable = 0f;
-			h_variable = 0f;
+			popupGrowth = 0f;
+			popupWidth = 0f;
+			popupHeight = 0f;
 			tarhit = true;
 		}
 		if (PlayerPrefs.GetInt("sound") == 0)
@@ -73,10 +73,10 @@ public class scoreScript : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		if (tarhit && !bonusScript.tarhit)
 		{
-			mango += Time.deltaTime / 2f;
-			variable = Mathf.Lerp(0f, targethit.width, mango);
-			h_variable = Mathf.Lerp(0f, targethit.height, mango);
-			GUI.DrawTexture(new Rect(400f - variable / 2f, 640f - h_variable / 2f, variable, h_variable), targethit);
+			popupGrowth += Time.deltaTime / 2f;
+			popupWidth = Mathf.Lerp(0f, targethit.width, popupGrowth);
+			popupHeight = Mathf.Lerp(0f, targethit.height, popupGrowth);
+			GUI.DrawTexture(new Rect(400f - popupWidth / 2f, 640f - popupHeight / 2f, popupWidth, popupHeight), targethit);
 			if (myTimer > 0f)
 			{
 				myTimer -= Time.deltaTime;
