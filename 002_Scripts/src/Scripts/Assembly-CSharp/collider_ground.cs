@@ -54,7 +54,7 @@ public class collider_ground : MonoBehaviour
 			restartGame = false;
 			GameOverDestroyBall = true;
 		}
-		else if ((float)TimerScript.displaySeconds < 0f)
+		else if (TimerScript.displaySeconds < 0)
 		{
 			restartGame = false;
 			GameOverDestroyBall = true;

@@ -64,8 +64,7 @@ public class shooter_script : MonoBehaviour
 
 	private void Awake()
 	{
-		Vector3 position = transform.position;
-		transform.position = position;
+		transform.position = transform.position;
 		cam_angle.x = 0f;
 		cam_angle.y = 0f;
 		cam_angle.z = 0f;
@@ -131,21 +130,18 @@ public class shooter_script : MonoBehaviour
 		}
 		if (boolForce)
 		{
-			Vector3 vector = new Vector3(0f, -7f, 0f);
-			rigidbody.AddForce(vector * 12f);
+			rigidbody.AddForce(new Vector3(0f, -7f, 0f) * 12f);
 		}
 		if (boolWind)
 		{
-			Vector3 vector2 = new Vector3(8f, 0f, 0f);
-			rigidbody.AddForce(vector2 * windDirection);
+			rigidbody.AddForce(new Vector3(8f, 0f, 0f) * windDirection);
 			Invoke("stopWind", 0.7f);
 		}
 	}
 
 	private void RegenerateBall()
 	{
-		Vector3 position = transform.position;
-		transform.position = position;
+		transform.position = transform.position;
 		cam_angle.x = 0f;
 		cam_angle.y = 0f;
 		cam_angle.z = 0f;

@@ -17,7 +17,7 @@ public class sphere : MonoBehaviour
 	{
 		if (z <= 50f)
 		{
-			if ((double)y < 20.0)
+			if (y < 20f)
 			{
 				y += 2f;
 				rigidbody.AddForce(x, y, z);

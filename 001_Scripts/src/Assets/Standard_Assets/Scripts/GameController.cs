@@ -20,7 +20,7 @@ public class GameController : MonoBehaviour {
 		boolTouch = true;
 		native_width = 1280;
 		native_height= 800;
-		windDirection=(float)Random.Range(-16.0f,16.0f);
+		windDirection=Random.Range(-16.0f,16.0f);
 		windDirection = Mathf.Round(windDirection * 100f) / 100f;
 		yield return new WaitForSeconds(1f);
 		tempBall=(GameObject)Instantiate(ball);
@@ -106,7 +106,7 @@ public class GameController : MonoBehaviour {
 		
 	public virtual IEnumerator NewBall(){
         yield return new WaitForSeconds(3);
-        windDirection=(float)Random.Range(-6.0f,6.0f);
+        windDirection=Random.Range(-6.0f,6.0f);
 		windDirection = Mathf.Round(windDirection * 100f) / 100f;
  		StartCoroutine(DestroyBall.DestroyObj(tempBall));
 		tempBall=(GameObject)Instantiate(ball);

@@ -11,8 +11,7 @@ public class telterel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		var check = true;
-		if (bb.activeInHierarchy == check) {
+		if (bb.activeInHierarchy) {
 			tame += Time.deltaTime * 1.5f;
 		
 			bb.transform.localScale = new Vector3 (bb.transform.localScale.x, Mathf.Lerp (0, 85, tame), bb.transform.localScale.z);
